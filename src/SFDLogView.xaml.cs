@@ -19,7 +19,7 @@ namespace NGStagingFlashDriveView
         #region Class Variable(s)
 
         SMSPackage staging_package_obj;
-        ObjectDataProvider loggingDataProvide;
+        ObjectDataProvider loggingDataProvider;
         #endregion
 
         #region Class Constructor(s)
@@ -45,11 +45,11 @@ namespace NGStagingFlashDriveView
         {
             // The resource is the data source of the root grid, so setting its instance rebinds
             // the whole view, including the Rules list.
-            this.loggingDataProvide = this.FindResource("loggingData") as ObjectDataProvider;
-            this.loggingDataProvide.ObjectInstance = this.staging_package_obj;
+            this.loggingDataProvider = this.FindResource("loggingData") as ObjectDataProvider;
+            this.loggingDataProvider.ObjectInstance = this.staging_package_obj;
             // InitialLoad makes the provider produce its data now rather than waiting for deferred
             // loading.
-            this.loggingDataProvide.InitialLoad();
+            this.loggingDataProvider.InitialLoad();
             // Choosing the radio here fires rdoButton_Checked; for the all-devices case that also
             // turns logging on for every rule.
             if (this.staging_package_obj.IsLogAllDevices())
@@ -71,9 +71,9 @@ namespace NGStagingFlashDriveView
             // Radio groups with the same GroupName are exclusive across the window, so a
             // per-instance suffix keeps several log views from unchecking each other. Hash codes
             // are not guaranteed unique.
-            string guid = this.GetHashCode().ToString();
-            this.rdoLogAllDevices.GroupName = "logingMethod" + guid;
-            this.rdoLogIndividualDevice.GroupName = "logingMethod" + guid;
+            string hashCode = this.GetHashCode().ToString();
+            this.rdoLogAllDevices.GroupName = "logingMethod" + hashCode;
+            this.rdoLogIndividualDevice.GroupName = "logingMethod" + hashCode;
         }
 
         #endregion
