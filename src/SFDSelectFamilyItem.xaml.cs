@@ -164,16 +164,13 @@ namespace NGStagingFlashDriveView
                         else
                         {
 
-                            List<NGSolutionGlobals.ScannerPlugIn> plgInList = new List<NGSolutionGlobals.ScannerPlugIn>();
-
                             // An empty list, rather than null, is assigned when the group has no
                             // plug-ins.
-                            this.CurrentObject.ScannerPlugInList = plgInList;
+                            this.CurrentObject.ScannerPlugInList = new List<NGSolutionGlobals.ScannerPlugIn>();
 
                         }
 
                     }
-                    dialog = null;
                 }
                 else if (dialog.ActionType == NGSolutionGlobals.GlobalEnumerations.MessageActionType.LowdensitySelected)
                 {
@@ -188,18 +185,14 @@ namespace NGStagingFlashDriveView
                         else
                         {
 
-                            List<NGSolutionGlobals.ScannerPlugIn> plgInList = new List<NGSolutionGlobals.ScannerPlugIn>();
-
-                            this.CurrentObject.ScannerPlugInList = plgInList;
+                            this.CurrentObject.ScannerPlugInList = new List<NGSolutionGlobals.ScannerPlugIn>();
 
                         }
                     }
-                    dialog = null;
                 }
                 else
                 {
                     //  Cancelled
-                    dialog = null;
                     // Closing the dialog without a density choice stops here, so the selection
                     // event is not raised.
                     return;
