@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using NGSolutionGlobals;
-using NGStagingFlashDriveView;
 
 namespace NGStagingFlashDriveView
 {

@@ -71,19 +71,17 @@ namespace NGStagingFlashDriveView
         /// </summary>
         private void CreateAddFamily()
         {
-            SFDSelectFamilyItem builder = null;
-
             // Lists families from the unsupported list, skipping any whose name contains "MP".
             foreach (NGSolutionGlobals.ScannerFamily currObj in NGApplicationManager.ApplicationManager.GetManager().GetOfflineSFDUnsupportedScannerList().Values)
             {
                 if (!currObj.Name.Contains("MP"))
                 {
-                    builder = new SFDSelectFamilyItem();
+                    SFDSelectFamilyItem builder = new SFDSelectFamilyItem();
 
                     builder.CurrentObject = currObj;
                     // Each item's selection is forwarded through this control's single
                     // ScannerFamilySelected event.
-                    builder.ScannerFamilySelected += new SFDSelectFamilyItem.ScannerFamilySelectedDelegate(Builder_ScannerFamilySelected);
+                    builder.ScannerFamilySelected += this.Builder_ScannerFamilySelected;
 
                     builder.FocusVisualStyle = null;
                     builder.IsEnabled = true;
@@ -91,28 +89,24 @@ namespace NGStagingFlashDriveView
                     // when it is enabled.
                     builder.CurrentObjectEnable = true;
                     this.wrpScannerFamily.Children.Add(builder);
-                    builder = null;
                 }
             }
         }
         private void CreateFamily()
         {
-            SFDSelectFamilyItem builder = null;
-
             // Initial screen: every family in the supported list gets a tile, without name
             // filtering.
             foreach (NGSolutionGlobals.ScannerFamily currObj in NGApplicationManager.ApplicationManager.GetManager().GetOfflineSFDSupportedScannerList().Values)
             {
-                    builder = new SFDSelectFamilyItem();
+                    SFDSelectFamilyItem builder = new SFDSelectFamilyItem();
 
                     builder.CurrentObject = currObj;
-                    builder.ScannerFamilySelected += new SFDSelectFamilyItem.ScannerFamilySelectedDelegate(Builder_ScannerFamilySelected);
+                    builder.ScannerFamilySelected += this.Builder_ScannerFamilySelected;
 
                     builder.FocusVisualStyle = null;
                     builder.IsEnabled = true;
                     builder.CurrentObjectEnable = true;
                 this.wrpScannerFamily.Children.Add(builder);
-                builder = null;
             }
         }
         private void Builder_ScannerFamilySelected(NGSolutionGlobals.ScannerFamily SelectedItem)
